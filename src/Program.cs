@@ -15,6 +15,9 @@ namespace ELLEDEX.MYdea.UI
         static void Main()
         {
             AppDomain.CurrentDomain.UnhandledException += OnUnhandledException;
+            // Windows Forms catches what an event handler throws and raises ThreadException
+            // instead; it is logged the same way and ends the program.
+            Application.ThreadException += OnThreadException;
 
             if (UseSplashScreen)
             {
@@ -22,6 +25,10 @@ namespace ELLEDEX.MYdea.UI
                 // MainForm is being built.
                 Thread splashThread = new Thread(StartSplash);
                 splashThread.Start();
+                // MainForm is built once the splash shows: text measuring in Mono's System.Drawing
+                // must not run on two threads at once.
+                while (SplashForm == null || SplashForm.GetUpMilliseconds() == 0)
+                    Thread.Sleep(10);
             }
             Application.Run(new MainForm());
         }
@@ -37,6 +44,12 @@ namespace ELLEDEX.MYdea.UI
             // Only Exception objects are logged. Other thrown objects are ignored.
             if (e.ExceptionObject is Exception)
                 new ErrorService().WriteErrorToLog(e.ExceptionObject as Exception);
+        }
+
+        private static void OnThreadException(Object sender, ThreadExceptionEventArgs e)
+        {
+            new ErrorService().WriteErrorToLog(e.Exception);
+            Environment.Exit(1);
         }
 
         public static void CloseSplash()

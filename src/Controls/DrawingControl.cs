@@ -14,7 +14,7 @@ namespace ELLEDEX.MYdea.UI.Controls
         private bool captureMouseCoordinates;
         private Point lastMouseCoordinates = new Point(0, 0);
 
-        private Graphics graphicsHandle;
+        private System.Drawing.Graphics graphicsHandle;
 
         public Bitmap BackGroundImage { get; set; }
 
@@ -43,6 +43,8 @@ namespace ELLEDEX.MYdea.UI.Controls
             if(captureMouseCoordinates) return;
 
             captureMouseCoordinates = true;
+            // Each stroke draws into the bitmap set now, which a new idea replaces.
+            LoadBackgroundImage();
             lastMouseCoordinates.X = e.X;
             lastMouseCoordinates.Y = e.Y;
         }
@@ -85,7 +87,7 @@ namespace ELLEDEX.MYdea.UI.Controls
 
         private void LoadBackgroundImage()
         {
-            graphicsHandle = Graphics.FromImage(BackGroundImage);
+            graphicsHandle = System.Drawing.Graphics.FromImage(BackGroundImage);
         }
     }
 }

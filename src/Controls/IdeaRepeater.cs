@@ -16,6 +16,7 @@ namespace ELLEDEX.MYdea.UI.Controls
 
         public IdeaRepeater()
         {
+            Factor = new SizeF(1, 1);
             InitializeComponent();
 
             Container = this;
@@ -79,7 +80,7 @@ namespace ELLEDEX.MYdea.UI.Controls
         public int SpaceBetweenItems { get; set; }
 
         /// <summary>
-        /// Set only in ScaleControl. Until then it is 0 by 0 and the gaps collapse.
+        /// Set in ScaleControl. Until then it is 1 by 1, the factor at the design DPI.
         /// </summary>
         private SizeF Factor { get; set; }
 

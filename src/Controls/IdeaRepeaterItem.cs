@@ -20,7 +20,7 @@ namespace ELLEDEX.MYdea.UI.Controls
         private Bitmap bmpOffscreen;
         #endregion
         private IdeaInformation idea;
-        private SizeF factor;
+        private SizeF factor = new SizeF(1, 1);
         private int margin;
 
         public IdeaRepeaterItem()
@@ -77,8 +77,7 @@ namespace ELLEDEX.MYdea.UI.Controls
 
         protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
         {
-            // Factor stays zero until ScaleControl runs, and scaled sizes drawn before then come
-            // out as zero.
+            // Factor stays 1 by 1, the factor at the design DPI, until ScaleControl runs.
             Factor = factor;
             base.ScaleControl(factor, specified);
         }

@@ -15,6 +15,7 @@ namespace ELLEDEX.MYdea.UI.Screens
     {
         public GotIdea()
         {
+            Factor = new SizeF(1, 1);
             InitializeComponent();
             customBackButton.Text = "Go Back";
             customNameItButton.Text = "Name It";
@@ -23,7 +24,8 @@ namespace ELLEDEX.MYdea.UI.Screens
 
         /// <summary>
         /// Factor keeps the DPI scale so RenderForMode can place the picture button in design
-        /// units. For example, a factor of 2 turns (95, 122) into (190, 244).
+        /// units. For example, a factor of 2 turns (95, 122) into (190, 244). It starts at 1 by 1,
+        /// the factor at the design DPI, where ScaleControl may not be called.
         /// </summary>
         protected override void ScaleControl( SizeF factor, BoundsSpecified specified )
         {

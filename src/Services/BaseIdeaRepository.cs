@@ -63,14 +63,14 @@ namespace ELLEDEX.MYdea.UI.Services
             while (Loop)
             {
                 // A match here numbers the name: "x" becomes "x (1)", and "x (1)" becomes "x (2)".
-                if (System.IO.File.Exists(path + "\\" + fileName + "\\"))
+                if (System.IO.File.Exists(System.IO.Path.Combine(path, fileName)))
                 {
                     j = j + 1;
                     if (fName.EndsWith(")"))
                     {
                         // Parses the text between the last " (" and the last ")". A name like "x
                         // (a)" makes Int32.Parse throw.
-                        string oldNumber = fName.Substring(fName.LastIndexOf(" (") + 1, fName.LastIndexOf(")") - fName.LastIndexOf(" (") - 1);
+                        string oldNumber = fName.Substring(fName.LastIndexOf(" (") + 2, fName.LastIndexOf(")") - fName.LastIndexOf(" (") - 2);
                         j = Int32.Parse(oldNumber) + 1;
                         fName = (fName.Substring(0, fName.LastIndexOf(" (")) + " (" + j + ")");
                     }

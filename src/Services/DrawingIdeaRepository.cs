@@ -20,7 +20,7 @@ namespace ELLEDEX.MYdea.UI.Services
             {
                 var fileName = GetFileName(String.Format(FormatForExtension, ideaToSave.Information.Name));
 
-                // Append is false, so an existing file with the same name is overwritten.
+                // GetFileName numbers a name already saved, so no file is overwritten.
                 using (var stream = new StreamWriter(fileName, false))
                     ideaToSave.Graphics.Save(stream.BaseStream, ImageFormat.Png);
 
@@ -43,7 +43,7 @@ namespace ELLEDEX.MYdea.UI.Services
                 {
                     Graphics =
                         new Bitmap(
-                        Constants.IdeaPath + @"\" + String.Format(FormatForExtension, ideaToLoad.Name))
+                        Path.Combine(Constants.IdeaPath, String.Format(FormatForExtension, ideaToLoad.Name)))
                 };
                 return idea;
             }
@@ -56,7 +56,7 @@ namespace ELLEDEX.MYdea.UI.Services
         {
             if (ideaToDelete.Information.Type == IdeaType.Draw)
             {
-                var fileName = Constants.IdeaPath + @"\" + String.Format(FormatForExtension, ideaToDelete.Information.Name);
+                var fileName = Path.Combine(Constants.IdeaPath, String.Format(FormatForExtension, ideaToDelete.Information.Name));
                 // A missing file is skipped, so deleting twice does nothing.
                 if (File.Exists(fileName))
                     File.Delete(fileName);

@@ -36,7 +36,7 @@ namespace ELLEDEX.MYdea.UI.Services
             {
                 var result = new Idea(ideaToLoad)
                                  {
-                                     PhotoFileName = Constants.IdeaPath + "\\" + string.Format(FormatForExtension, ideaToLoad.Name)
+                                     PhotoFileName = Path.Combine(Constants.IdeaPath, string.Format(FormatForExtension, ideaToLoad.Name))
                                  };
                 return result;
             }
@@ -48,7 +48,7 @@ namespace ELLEDEX.MYdea.UI.Services
         {
             if (ideaToDelete.Information.Type == IdeaType.Photo)
             {
-                string filePath = Constants.IdeaPath + "\\" + string.Format(FormatForExtension, ideaToDelete.Information.Name);
+                string filePath = Path.Combine(Constants.IdeaPath, string.Format(FormatForExtension, ideaToDelete.Information.Name));
 
                 if (File.Exists(filePath))
                     File.Delete(filePath);

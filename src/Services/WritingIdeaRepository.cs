@@ -16,7 +16,7 @@ namespace ELLEDEX.MYdea.UI.Services
 			if (ideaToSave.Information.Type == IdeaType.Write)
 			{
 				string fileName = GetFileName(string.Format(FormatForExtension, ideaToSave.Information.Name));
-				// false overwrites, so saving under an existing name replaces that file.
+				// GetFileName numbers a name already saved, so no file is overwritten.
 				using (StreamWriter writer = new StreamWriter(fileName, false))
 				{
 					writer.Write(ideaToSave.Text);
@@ -36,7 +36,7 @@ namespace ELLEDEX.MYdea.UI.Services
 			if (ideaToLoad.Type == IdeaType.Write)
 			{
 				Idea idea = new Idea(ideaToLoad);
-				using (StreamReader reader = new StreamReader(Constants.IdeaPath + @"\" + string.Format(FormatForExtension, ideaToLoad.Name)))
+				using (StreamReader reader = new StreamReader(Path.Combine(Constants.IdeaPath, string.Format(FormatForExtension, ideaToLoad.Name))))
 				{
 					idea.Text = reader.ReadToEnd() ;
 				}
@@ -53,7 +53,7 @@ namespace ELLEDEX.MYdea.UI.Services
 		{
 			if (ideaToDelete.Information.Type == IdeaType.Write)
 			{
-				string fileName = Constants.IdeaPath + @"\" + string.Format(FormatForExtension, ideaToDelete.Information.Name);
+				string fileName = Path.Combine(Constants.IdeaPath, string.Format(FormatForExtension, ideaToDelete.Information.Name));
 				// A file that is already gone is not treated as an error.
 				if (File.Exists(fileName))
 					File.Delete(fileName);

@@ -1,0 +1,9 @@
+namespace ELLEDEX.MYdea.UI.Controls
+{
+    public enum ScrollDirection
+    {
+        Both,
+        Horizontal,
+        Vertical
+    }
+}

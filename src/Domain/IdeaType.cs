@@ -1,0 +1,9 @@
+namespace ELLEDEX.MYdea.UI.Domain
+{
+    public enum IdeaType
+    {
+        Photo,
+        Draw,
+        Write
+    }
+}

@@ -1,0 +1,8 @@
+namespace ELLEDEX.MYdea.UI.Services
+{
+    public enum LicenseResult
+    {
+        Yes,
+        No
+    }
+}
