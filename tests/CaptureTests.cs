@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -181,6 +182,27 @@ namespace ELLEDEX.MYdea.Tests
                 Assert.Equal("Text 0", File.ReadAllText(Path.Combine(Constants.IdeaPath, "x.txt")));
                 Assert.Equal("Text 1", File.ReadAllText(Path.Combine(Constants.IdeaPath, "x (1).txt")));
             }
+        }
+    
+        [Fact]
+        public void SavedNamesAreNumberedAndABadNumberThrows()
+        {
+            MainFormDriver.ResetState();
+            var repository = new IdeaRepository();
+            foreach (string name in new[] { "x", "x", "x", "x (a)" })
+            {
+                var idea = new Idea { Text = name };
+                idea.Information.Name = name;
+                idea.Information.Type = IdeaType.Write;
+                repository.SaveIdea(idea);
+            }
+            Assert.True(File.Exists(Path.Combine(Constants.IdeaPath, "x (1).txt")));
+            Assert.True(File.Exists(Path.Combine(Constants.IdeaPath, "x (2).txt")));
+
+            var again = new Idea();
+            again.Information.Name = "x (a)";
+            again.Information.Type = IdeaType.Write;
+            Assert.Throws<FormatException>(() => repository.SaveIdea(again));
         }
     }
 }
