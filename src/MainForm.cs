@@ -82,6 +82,9 @@ namespace ELLEDEX.MYdea.UI
         {
             var view = createView();
             view.NavigationManager = this;
+            // The views set focus before they are shown, which needs their windows made, as the
+            // device makes them at once.
+            (view as Control).CreateControl();
             // View keys must be unique. Dictionary.Add throws on a second view with the same View
             // value.
             views.Add(view.View, view);

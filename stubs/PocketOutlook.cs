@@ -47,8 +47,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
                 Text = string.Join(", ", message.Attachments.Select(a => Path.GetFileName(a.FileName)).ToArray())
             };
             var body = new TextBox { Name = "bodyTextBox", Text = message.BodyText, Multiline = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill };
+            var close = new Button { Text = "Close", Dock = DockStyle.Bottom };
+            close.Click += (sender, e) => form.Close();
 
             form.Controls.Add(body);
+            form.Controls.Add(close);
             form.Controls.Add(attachments);
             form.Controls.Add(subject);
             form.Show();
