@@ -41,13 +41,6 @@ namespace ELLEDEX.Touch
             e.Control.MouseUp += ChildMouseUp;
         }
 
-        protected override void OnControlRemoved(ControlEventArgs e)
-        {
-            e.Control.MouseDown -= ChildMouseDown;
-            e.Control.MouseUp -= ChildMouseUp;
-            base.OnControlRemoved(e);
-        }
-
         private void ChildMouseDown(object sender, MouseEventArgs e)
         {
             OnMouseDown(ToOwnCoordinates((Control)sender, e));

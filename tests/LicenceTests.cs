@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using ELLEDEX.MYdea.UI.Domain;
 using ELLEDEX.MYdea.UI.Services;
