@@ -1,5 +1,6 @@
 // Stand-in for Microsoft.WindowsCE.Forms.InputPanel, the soft keyboard of the device. It draws no
-// keyboard; while Enabled it keeps the bottom of the screen for one, as the device's panel does.
+// keyboard and keeps no room for one: keys come from the real keyboard, so the whole working area
+// stays free whether Enabled or not.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -9,7 +10,6 @@ namespace Microsoft.WindowsCE.Forms
 {
     public class InputPanel : Component
     {
-        private const int PanelHeight = 80;
         private bool enabled;
 
         public InputPanel(IContainer container)
@@ -35,13 +35,7 @@ namespace Microsoft.WindowsCE.Forms
         /// </summary>
         public Rectangle VisibleDesktop
         {
-            get
-            {
-                Rectangle desktop = Screen.PrimaryScreen.WorkingArea;
-                if (enabled)
-                    desktop.Height -= PanelHeight;
-                return desktop;
-            }
+            get { return Screen.PrimaryScreen.WorkingArea; }
         }
     }
 }

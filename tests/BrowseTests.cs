@@ -75,7 +75,7 @@ namespace ELLEDEX.MYdea.Tests
                 var writing = app.Find<ScrollableLabel>("writingLabel");
                 Assert.Equal(longText, writing.Text);
                 Assert.True(writing.Visible);
-                app.Stroke(writing, new Point(100, 180), new Point(100, 30));
+                app.Stroke(writing.Content, new Point(100, 180), new Point(100, 30));
                 Assert.Equal(-150, writing.Content.Top);
 
                 app.Tap("customMydeasButton");

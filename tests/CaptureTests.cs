@@ -175,12 +175,23 @@ namespace ELLEDEX.MYdea.Tests
                     app.Tap("customNameItButton");
                     app.Find<TextBox>("nameTextBox").Text = "x";
                     app.Tap("customGotItButton");
-                    app.Tap("customMydeasButton");
-                    app.Tap("customBackButton");
+                    if (i == 0)
+                    {
+                        app.Tap("customMydeasButton");
+                        app.Tap("customBackButton");
+                    }
                 }
 
                 Assert.Equal("Text 0", File.ReadAllText(Path.Combine(Constants.IdeaPath, "x.txt")));
                 Assert.Equal("Text 1", File.ReadAllText(Path.Combine(Constants.IdeaPath, "x (1).txt")));
+                Assert.Equal("x (1)", app.Find<ScrollableLabel>("nameLabel").Text);
+
+                // The numbered idea is the one deleted.
+                app.Tap("customActionsButton");
+                app.Tap("customDeleteButton");
+                app.Tap("customYesButton");
+                Assert.True(File.Exists(Path.Combine(Constants.IdeaPath, "x.txt")));
+                Assert.False(File.Exists(Path.Combine(Constants.IdeaPath, "x (1).txt")));
             }
         }
     

@@ -117,6 +117,27 @@ namespace ELLEDEX.MYdea.UI.Controls
         }
 
        
+        /// <summary>
+        /// The label covers the control and takes the mouse itself, so its presses and drags are
+        /// passed on to the control, moved into the control's coordinates.
+        /// </summary>
+        private void label_MouseDown(object sender, MouseEventArgs e)
+        {
+            OnMouseDown(ToControl(e));
+        }
+
+        private void label_MouseMove(object sender, MouseEventArgs e)
+        {
+            // A stylus only moves while it is down.
+            if (e.Button != MouseButtons.None)
+                OnMouseMove(ToControl(e));
+        }
+
+        private MouseEventArgs ToControl(MouseEventArgs e)
+        {
+            return new MouseEventArgs(e.Button, e.Clicks, e.X + label.Left, e.Y + label.Top, e.Delta);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -139,6 +160,8 @@ namespace ELLEDEX.MYdea.UI.Controls
             this.label.Location = new System.Drawing.Point(0, 0);
             this.label.Name = "label";
             this.label.Size = new System.Drawing.Size(220, 34);
+            this.label.MouseDown += new System.Windows.Forms.MouseEventHandler(this.label_MouseDown);
+            this.label.MouseMove += new System.Windows.Forms.MouseEventHandler(this.label_MouseMove);
             // 
             // ScrollableLabel
             // 

@@ -70,6 +70,7 @@ namespace ELLEDEX.MYdea.UI.Screens
             this.photoBox.Location = new System.Drawing.Point(10, 48);
             this.photoBox.Name = "photoBox";
             this.photoBox.Size = new System.Drawing.Size(221, 198);
+            this.photoBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             // 
             // takePictureButton
             // 

@@ -33,6 +33,8 @@ namespace ELLEDEX.MYdea.UI.Services
             {
                 repository.SaveIdea(ideaToSave);
             }
+            // The idea takes the name of the file it was saved under, which may be numbered.
+            ideaToSave.Information.Name = Path.GetFileNameWithoutExtension(ideaToSave.Information.FileName);
         }
 
         public IList<IdeaInformation> FindIdeas()
