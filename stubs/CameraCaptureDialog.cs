@@ -1,5 +1,7 @@
 // Stand-in for Microsoft.WindowsMobile.Forms.CameraCaptureDialog, the camera of the device. It
-// takes no picture: the user chooses a JPEG file, which is stored where the camera would store one.
+// takes no picture: the user chooses a JPEG file, which is stored where the camera would store one,
+// marked as taken now.
+using System;
 using System.IO;
 using System.Windows.Forms;
 
@@ -26,6 +28,7 @@ namespace Microsoft.WindowsMobile.Forms
 
                 FileName = Path.Combine(InitialDirectory, DefaultFileName);
                 File.Copy(dialog.FileName, FileName, true);
+                File.SetLastWriteTime(FileName, DateTime.Now);
                 return DialogResult.OK;
             }
         }

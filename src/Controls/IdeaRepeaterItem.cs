@@ -111,7 +111,7 @@ namespace ELLEDEX.MYdea.UI.Controls
 
                 // datetime 
                 var componentRectangle = new Rectangle(0, (int)(30 * Factor.Height), Rectangle.Width, (int)(15 * Factor.Height));
-                gOffscreen.DrawString(idea.IdeaDateTime.ToString("dd-ELLEDEX-yyyy HH:mm"), dateFont, textBrush, componentRectangle, format);
+                gOffscreen.DrawString(idea.IdeaDateTime.ToString("dd-MMM-yyyy HH:mm"), dateFont, textBrush, componentRectangle, format);
             }
         }
 
