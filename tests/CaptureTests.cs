@@ -196,11 +196,11 @@ namespace ELLEDEX.MYdea.Tests
         }
     
         [Fact]
-        public void SavedNamesAreNumberedAndABadNumberThrows()
+        public void SavedNamesAreNumbered()
         {
             MainFormDriver.ResetState();
             var repository = new IdeaRepository();
-            foreach (string name in new[] { "x", "x", "x", "x (a)" })
+            foreach (string name in new[] { "x", "x", "x", "x (a)", "x (a)", "v2)", "v2)" })
             {
                 var idea = new Idea { Text = name };
                 idea.Information.Name = name;
@@ -209,11 +209,8 @@ namespace ELLEDEX.MYdea.Tests
             }
             Assert.True(File.Exists(Path.Combine(Constants.IdeaPath, "x (1).txt")));
             Assert.True(File.Exists(Path.Combine(Constants.IdeaPath, "x (2).txt")));
-
-            var again = new Idea();
-            again.Information.Name = "x (a)";
-            again.Information.Type = IdeaType.Write;
-            Assert.Throws<FormatException>(() => repository.SaveIdea(again));
+            Assert.True(File.Exists(Path.Combine(Constants.IdeaPath, "x (a) (1).txt")));
+            Assert.True(File.Exists(Path.Combine(Constants.IdeaPath, "v2) (1).txt")));
         }
     }
 }

@@ -66,12 +66,13 @@ namespace ELLEDEX.MYdea.UI.Services
                 if (System.IO.File.Exists(System.IO.Path.Combine(path, fileName)))
                 {
                     j = j + 1;
-                    if (fName.EndsWith(")"))
+                    int oldNumber;
+                    // Numbers on from n only a name that ends in " (n)"; any other name, like "x
+                    // (a)" or "v2)", is numbered as a whole.
+                    if (fName.EndsWith(")") && fName.LastIndexOf(" (") >= 0
+                        && Int32.TryParse(fName.Substring(fName.LastIndexOf(" (") + 2, fName.LastIndexOf(")") - fName.LastIndexOf(" (") - 2), out oldNumber))
                     {
-                        // Parses the text between the last " (" and the last ")". A name like "x
-                        // (a)" makes Int32.Parse throw.
-                        string oldNumber = fName.Substring(fName.LastIndexOf(" (") + 2, fName.LastIndexOf(")") - fName.LastIndexOf(" (") - 2);
-                        j = Int32.Parse(oldNumber) + 1;
+                        j = oldNumber + 1;
                         fName = (fName.Substring(0, fName.LastIndexOf(" (")) + " (" + j + ")");
                     }
                     else
