@@ -1,31 +1,33 @@
 // Replacement for the text measuring of OpenNETCF.Drawing: GraphicsEx and FontEx measure wrapped
-// text with System.Drawing.
+// text with System.Drawing, and release what they hold when disposed.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace OpenNETCF.Drawing
 {
-    public class FontEx
+    public class FontEx : IDisposable
     {
         public FontEx(string name, float size, FontStyle style)
         {
-            Name = name;
-            Size = size;
-            Style = style;
+            Font = new Font(name, size, style);
         }
 
-        public string Name { get; private set; }
-        public float Size { get; private set; }
-        public FontStyle Style { get; private set; }
+        internal Font Font { get; private set; }
+
+        public void Dispose()
+        {
+            Font.Dispose();
+        }
     }
 
-    public class GraphicsEx
+    public class GraphicsEx : IDisposable
     {
-        private readonly Control control;
+        private readonly System.Drawing.Graphics graphics;
 
         private GraphicsEx(Control control)
         {
-            this.control = control;
+            graphics = control.CreateGraphics();
         }
 
         public static GraphicsEx FromControl(Control control)
@@ -38,11 +40,12 @@ namespace OpenNETCF.Drawing
         /// </summary>
         public SizeF MeasureString(string text, FontEx font, int width)
         {
-            using (System.Drawing.Graphics graphics = control.CreateGraphics())
-            using (var measureFont = new Font(font.Name, font.Size, font.Style))
-            {
-                return graphics.MeasureString(text, measureFont, width);
-            }
+            return graphics.MeasureString(text, font.Font, width);
+        }
+
+        public void Dispose()
+        {
+            graphics.Dispose();
         }
     }
 }

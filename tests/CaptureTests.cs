@@ -96,13 +96,20 @@ namespace ELLEDEX.MYdea.Tests
                 Assert.NotNull(app.Find<PictureBox>("photoBox").Image);
                 Assert.Equal(new Point(169, 181), pictureButton.Location);
 
+                // A second photo takes the place of the first on the screen and in the idea.
+                string second = MainFormDriver.MakePicture(Color.Blue);
+                MainFormDriver.ChooseInNextCameraDialog(second);
+                app.Tap("takePictureButton");
+                Color shown = ((Bitmap)app.Find<PictureBox>("photoBox").Image).GetPixel(32, 24);
+                Assert.True(shown.B > 200 && shown.R < 50, shown.ToString());
+
                 app.Tap("customNameItButton");
                 Assert.Equal(View.NameIt, app.View.View);
                 Assert.True(app.Find<PictureBox>("photoBox").Visible);
                 Assert.NotNull(app.Find<PictureBox>("photoBox").Image);
 
                 app.Tap("customGotItButton");
-                Assert.Equal(File.ReadAllBytes(picture), File.ReadAllBytes(Path.Combine(Constants.IdeaPath, "Idea - 1.jpg")));
+                Assert.Equal(File.ReadAllBytes(second), File.ReadAllBytes(Path.Combine(Constants.IdeaPath, "Idea - 1.jpg")));
                 Assert.Equal(View.ViewIt, app.View.View);
                 Assert.True(app.Find<PictureBox>("photoBox").Visible);
             }

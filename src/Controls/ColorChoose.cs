@@ -9,7 +9,8 @@ namespace ELLEDEX.MYdea.UI.Controls
 	public class ColorChoose : Control
 	{
 		private Color brushColor;
-		private SolidBrush brush;
+		// Until BrushColor is set, the swatch paints its default, empty colour.
+		private SolidBrush brush = new SolidBrush(Color.Empty);
 
 		public Color BrushColor
 		{

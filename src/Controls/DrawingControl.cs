@@ -87,6 +87,8 @@ namespace ELLEDEX.MYdea.UI.Controls
 
         private void LoadBackgroundImage()
         {
+            // The handle made before is released, since each one holds a native graphics object.
+            if (graphicsHandle != null) graphicsHandle.Dispose();
             graphicsHandle = System.Drawing.Graphics.FromImage(BackGroundImage);
         }
     }

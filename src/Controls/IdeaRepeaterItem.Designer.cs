@@ -17,6 +17,14 @@ namespace ELLEDEX.MYdea.UI.Controls
             {
                 components.Dispose();
             }
+            // Dispose stops the finalizer, so the drawing resources are released here.
+            if (disposing)
+            {
+                if (bmpOffscreen != null) bmpOffscreen.Dispose();
+                nameFont.Dispose();
+                dateFont.Dispose();
+                textBrush.Dispose();
+            }
             base.Dispose(disposing);
         }
 

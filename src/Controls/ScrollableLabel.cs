@@ -90,6 +90,7 @@ namespace ELLEDEX.MYdea.UI.Controls
 
         protected override void OnResize(EventArgs e)
         {
+            base.OnResize(e);
             // Resize can happen before InitializeComponent has created the label, while the base
             // constructor runs.
             if (label != null)
@@ -110,10 +111,13 @@ namespace ELLEDEX.MYdea.UI.Controls
         /// </summary>
         private void RecalculateLabelSize()
         {
-            GraphicsEx github = GraphicsEx.FromControl(label);
-            System.Drawing.SizeF siz = github.MeasureString(label.Text, new OpenNETCF.Drawing.FontEx(label.Font.Name, label.Font.Size, label.Font.Style), label.Width);
+            using (GraphicsEx github = GraphicsEx.FromControl(label))
+            using (var font = new OpenNETCF.Drawing.FontEx(label.Font.Name, label.Font.Size, label.Font.Style))
+            {
+                System.Drawing.SizeF siz = github.MeasureString(label.Text, font, label.Width);
 
-            label.Height = (int)siz.Height;
+                label.Height = (int)siz.Height;
+            }
         }
 
        

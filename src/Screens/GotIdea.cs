@@ -77,7 +77,10 @@ namespace ELLEDEX.MYdea.UI.Screens
 
         private void ResetPhotoArea()
         {
+            // The photo shown is disposed, which frees its memory.
+            var image = photoBox.Image;
             photoBox.Image = null;
+            if (image != null) image.Dispose();
         }
 
 
@@ -137,12 +140,13 @@ namespace ELLEDEX.MYdea.UI.Screens
             takePictureButton.Visible = CurrentIdea.Information.Type == IdeaType.Photo;
             photoBox.Visible = CurrentIdea.Information.Type == IdeaType.Photo;
             // The photo is loaded from file only while the box is empty, which ResetPhotoArea
-            // ensures for new ideas.
+            // ensures for new ideas and new photos. It is read into memory, so the file stays free
+            // for the next photo.
             if (photoBox.Visible && photoBox.Image == null)
             {
                 if (!string.IsNullOrEmpty(CurrentIdea.PhotoFileName))
                 {
-                    photoBox.Image = new Bitmap(CurrentIdea.PhotoFileName);
+                    photoBox.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(CurrentIdea.PhotoFileName)));
                 }
             }
 
@@ -193,6 +197,7 @@ namespace ELLEDEX.MYdea.UI.Screens
             if (!string.IsNullOrEmpty(imageFile))
             {
                 CurrentIdea.PhotoFileName = imageFile;
+                ResetPhotoArea();
                 RenderForMode();
             }
         }

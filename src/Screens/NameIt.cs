@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -85,7 +86,10 @@ namespace ELLEDEX.MYdea.UI.Screens
                     nameTextBox.Text = CurrentIdea.Information.Name;
                     if (!String.IsNullOrEmpty(CurrentIdea.PhotoFileName))
                     {
-                        photoBox.Image = new Bitmap(CurrentIdea.PhotoFileName);
+                        // The last photo shown is released, and the new one is read into memory so
+                        // its file can still be deleted or taken again.
+                        if (photoBox.Image != null) photoBox.Image.Dispose();
+                        photoBox.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(CurrentIdea.PhotoFileName)));
                     }
 
                     // Render the screen

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using ELLEDEX.MYdea.UI.Domain;
 using ELLEDEX.MYdea.UI.Services;
@@ -50,7 +51,10 @@ namespace ELLEDEX.MYdea.UI.Screens
 
                     if (!String.IsNullOrEmpty(CurrentIdea.PhotoFileName))
                     {
-                        photoBox.Image = new Bitmap(CurrentIdea.PhotoFileName);
+                        // The last photo shown is released, and the new one is read into memory so
+                        // its file can still be deleted or taken again.
+                        if (photoBox.Image != null) photoBox.Image.Dispose();
+                        photoBox.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(CurrentIdea.PhotoFileName)));
                     }
 
                     RenderForMode();

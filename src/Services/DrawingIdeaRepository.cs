@@ -38,12 +38,12 @@ namespace ELLEDEX.MYdea.UI.Services
             if (ideaToLoad.Type == IdeaType.Draw)
             {
                 // The path is rebuilt from the idea's Name with the same "{0}.png" pattern, not
-                // read from FileName.
+                // read from FileName. The file is read into memory, so it can still be deleted.
                 var idea = new Idea(ideaToLoad)
                 {
                     Graphics =
-                        new Bitmap(
-                        Path.Combine(Constants.IdeaPath, String.Format(FormatForExtension, ideaToLoad.Name)))
+                        new Bitmap(new MemoryStream(File.ReadAllBytes(
+                        Path.Combine(Constants.IdeaPath, String.Format(FormatForExtension, ideaToLoad.Name)))))
                 };
                 return idea;
             }
