@@ -10,7 +10,7 @@ namespace ELLEDEX.MYdea.UI.Controls
     /// </summary>
     public class DrawingControl : Control
     {
-        private readonly Pen signaturePen = new Pen(Color.Black, 2);
+        private readonly Pen strokePen = new Pen(Color.Black, 2);
         private bool captureMouseCoordinates;
         private Point lastMouseCoordinates = new Point(0, 0);
 
@@ -66,7 +66,7 @@ namespace ELLEDEX.MYdea.UI.Controls
 
             if (graphicsHandle != null)
             {
-                graphicsHandle.DrawLine(signaturePen, lastMouseCoordinates.X, lastMouseCoordinates.Y, e.X, e.Y);
+                graphicsHandle.DrawLine(strokePen, lastMouseCoordinates.X, lastMouseCoordinates.Y, e.X, e.Y);
 
                 lastMouseCoordinates.X = e.X;
                 lastMouseCoordinates.Y = e.Y;

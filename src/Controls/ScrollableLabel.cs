@@ -111,12 +111,12 @@ namespace ELLEDEX.MYdea.UI.Controls
         /// </summary>
         private void RecalculateLabelSize()
         {
-            using (GraphicsEx github = GraphicsEx.FromControl(label))
+            using (GraphicsEx graphics = GraphicsEx.FromControl(label))
             using (var font = new OpenNETCF.Drawing.FontEx(label.Font.Name, label.Font.Size, label.Font.Style))
             {
-                System.Drawing.SizeF siz = github.MeasureString(label.Text, font, label.Width);
+                System.Drawing.SizeF size = graphics.MeasureString(label.Text, font, label.Width);
 
-                label.Height = (int)siz.Height;
+                label.Height = (int)size.Height;
             }
         }
 

@@ -23,9 +23,9 @@ namespace ELLEDEX.MYdea.UI.Services
 
             if (directory.Exists)
             {
-                FileInfo[] fles = directory.GetFiles(string.Format("*.{0}", extension));
+                FileInfo[] files = directory.GetFiles(string.Format("*.{0}", extension));
 
-                foreach (FileInfo file in fles)
+                foreach (FileInfo file in files)
                 {
                     result.Add(new IdeaInformation
                     {
@@ -44,14 +44,13 @@ namespace ELLEDEX.MYdea.UI.Services
             //Create file/path
             string path = Constants.IdeaPath;
 
-			string[] oMatchExpr = { @"\+", "/", @"\?", @"\[", @"\]", @"\\", "=", "<", ">", ":", ";", Convert.ToString('"'), "," };
+			string[] invalidCharacterPatterns = { @"\+", "/", @"\?", @"\[", @"\]", @"\\", "=", "<", ">", ":", ";", "\"", "," };
             int i = 0;
-            // The bound of 12 covers the 13 entries of oMatchExpr, which are regex patterns.
-            // Adding an entry means raising the bound.
-            for (; i <= 12; i++)
+            // The entries of invalidCharacterPatterns are regex patterns.
+            for (; i < invalidCharacterPatterns.Length; i++)
             {
                 // Each entry becomes a space, so "a:b.jpg" becomes "a b.jpg".
-                fileName = Regex.Replace(fileName, oMatchExpr[i], " ");
+                fileName = Regex.Replace(fileName, invalidCharacterPatterns[i], " ");
             }
 
             string extension = System.IO.Path.GetExtension(fileName);
