@@ -97,7 +97,7 @@ namespace ELLEDEX.MYdea.UI
             if (errorService.IsLastRunErrored())
             {
                 var messageBox = new MessageBox {Message = "Last time a fatal error occurred. Would you like to report the error?"};
-                messageBox.Height += 40; // Because it has tow lines.
+                messageBox.Height += 40; // Because it has two lines.
                 
                 Controls.Add(messageBox);
                 // Home is shown from the callback, after the user answers, so it does not replace

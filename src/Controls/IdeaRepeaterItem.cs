@@ -105,7 +105,7 @@ namespace ELLEDEX.MYdea.UI.Controls
                 var format = new StringFormat { Alignment = StringAlignment.Center };
                 // With Margin 4, Factor 1.0 and width 220, the name box starts at x=4 and is 212
                 // wide, leaving the margin on both sides.
-                var nameRectangle = new Rectangle((int)(0 + Margin * Factor.Width), 0, (int)(Rectangle.Width - (Margin * Factor.Width * 2)), Rectangle.Height);
+                var nameRectangle = new Rectangle((int)(Margin * Factor.Width), 0, (int)(Rectangle.Width - (Margin * Factor.Width * 2)), Rectangle.Height);
 
                 gOffscreen.DrawString(idea.Name, nameFont, textBrush, nameRectangle, format);
 

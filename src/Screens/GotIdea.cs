@@ -56,12 +56,12 @@ namespace ELLEDEX.MYdea.UI.Screens
             if (previousView != View.NameIt)
             {
                 CurrentIdea = new Idea();
-                var registryKey = Registry.CurrentUser.CreateSubKey("MYdea");
+                var registryKey = Registry.CurrentUser.CreateSubKey(Constants.RegistryKey);
                 if( registryKey != null)
                 {
                     // An unreadable stored value falls back through Parse to IdeaType's zero
                     // value.
-                    var type = registryKey.GetValue( "LastIdeaType", IdeaType.Draw.ToString() ).ToString();
+                    var type = registryKey.GetValue( Constants.LastIdeaTypeKeyName, IdeaType.Draw.ToString() ).ToString();
                     CurrentIdea.Information.Type = type.Parse<IdeaType>(true);
                     registryKey.Close();
                 }
@@ -215,11 +215,11 @@ namespace ELLEDEX.MYdea.UI.Screens
             {
                 // Graphics is taken from the drawing control whatever the type.
                 CurrentIdea.Graphics = drawingControl.BackGroundImage;
-                var registryKey = Registry.CurrentUser.CreateSubKey("MYdea");
+                var registryKey = Registry.CurrentUser.CreateSubKey(Constants.RegistryKey);
                 if (registryKey != null)
                 {
                     // OnNavigateTo reads this back as the mode for the next new idea.
-                    registryKey.SetValue("LastIdeaType", CurrentIdea.Information.Type);
+                    registryKey.SetValue(Constants.LastIdeaTypeKeyName, CurrentIdea.Information.Type);
                     registryKey.Close();
                 }
                 inputPanel.Enabled = false;

@@ -66,7 +66,7 @@ namespace ELLEDEX.MYdea.UI.Screens
                         {
                             // If no value is stored yet, this defaults to "1", so the first idea
                             // gets number 1. The stored value is the next number to hand out.
-                            String strLastIdeaNumber = key.GetValue(Services.Constants.LastIdeaNumberKeyName, 1.ToString()).ToString();
+                            String strLastIdeaNumber = key.GetValue(Services.Constants.LastIdeaNumberKeyName, "1").ToString();
                             int lastIdeaNumber = int.Parse(strLastIdeaNumber);
                             // The counter advances as soon as a name is generated, so the number
                             // stays used even if the idea is never saved. For example, if 5 is
